@@ -504,7 +504,7 @@ namespace PrileTix
 			for (int i = 0; i < lines.Length; i++)
 				lines[i] = lines[i].Trim();
 
-			textBoxAgenda.Lines = lines;
+			textBoxAgenda.Text = string.Join("\r\n", lines);
 			textBoxAgenda.Text = textBoxAgenda.Text.Trim();
 			textBoxAgenda.Text = textBoxAgenda.Text.Replace("\n\r", string.Empty);
 		}

@@ -72,6 +72,14 @@ namespace PrileTix.Tests
 			App.Call(owner, handler, owner, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// Opens the setup dialog from the main window and hands it to handle
+		/// </summary>
+		internal static void OpenSetup(FormMain main, Action<Form> handle)
+		{
+			App.WithModal(handle, () => App.Click(main, "buttonSetup_Click"));
+		}
+
 		internal static List<DataGridView> Grids(FormMain main)
 		{
 			return App.Get<List<DataGridView>>(main, "grids");

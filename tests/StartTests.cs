@@ -50,12 +50,12 @@ namespace PrileTix.Tests
 			FormMain main = App.Start(folder);
 			FormSetup setup = App.Setup(main);
 			main.Show();
-			App.WithModal(delegate(Form form)
+			App.OpenSetup(main, delegate(Form form)
 			{
 				App.Get<TextBox>(form, "textBoxAgenda").Text = "Budget";
 				App.Get<CheckBox>(form, "checkBoxPercent").Checked = true;
 				App.Get<Button>(form, "buttonOK").PerformClick();
-			}, () => App.Click(main, "buttonSetup_Click"));
+			});
 			App.Grids(main)[0].Rows[0].Cells[1].Value = "Anna";
 			App.Get<CheckBox>(main, "checkBoxVote").Checked = true;
 
@@ -79,11 +79,11 @@ namespace PrileTix.Tests
 			{
 				using (FormMain main = App.Start(App.Folder()))
 				{
-					App.WithModal(delegate(Form form)
+					App.OpenSetup(main, delegate(Form form)
 					{
 						App.Get<ComboBox>(form, "comboBoxLanguage").SelectedIndex = 2;
 						App.Get<Button>(form, "buttonOK").PerformClick();
-					}, () => App.Click(main, "buttonSetup_Click"));
+					});
 				}
 
 				Assert.Equal("de", Settings.Default.Culture);
