@@ -290,6 +290,14 @@ namespace PrileTix
 		}
 
 		/// <summary>
+		/// Gets whether a row holds a delegate: a number, a name or a faction
+		/// </summary>
+		private static bool IsDelegate(DataGridViewRow row)
+		{
+			return string.Concat(FormMain.Fields(row)).Length > 0;
+		}
+
+		/// <summary>
 		/// Gets the rows of all grids that hold a delegate
 		/// </summary>
 		private IEnumerable<DataGridViewRow> DelegateRows()
@@ -298,7 +306,7 @@ namespace PrileTix
 			{
 				foreach (DataGridViewRow row in grid.Rows)
 				{
-					if (string.Concat(FormMain.Fields(row)).Length > 0)
+					if (FormMain.IsDelegate(row))
 						yield return row;
 				}
 			}
@@ -506,7 +514,7 @@ namespace PrileTix
 			DataGridViewRow row = ((DataGridView)sender).CurrentRow;
 			int vote = Resources.YNA.IndexOf(char.ToUpper(e.KeyChar)) + 1;
 
-			if (row != null && vote > 0 && string.Concat(FormMain.Fields(row)).Length > 0)
+			if (row != null && vote > 0 && FormMain.IsDelegate(row))
 			{
 				this.CastVote(row, vote);
 				e.Handled = true;
