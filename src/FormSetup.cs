@@ -314,18 +314,19 @@ namespace PrileTix
 		}
 
 		/// <summary>
-		/// oldAgenda and the trimmed text are updated before the write. After a failed write,
-		/// Cancel restores the trimmed text and the file name stays unchanged.
+		/// The trimmed text is shown before the write, and oldAgenda follows it only once it is
+		/// written. After a failed write, Cancel puts back the text from before the edits and the
+		/// file name stays unchanged.
 		/// </summary>
 		private bool SaveAgenda(string fileName)
 		{
 			try
 			{
 				this.TrimTopics();
-				this.oldAgenda = this.textBoxAgenda.Text;
 				FormMain owner = (FormMain)this.Owner;
 				owner.UpdateTitle();
 				File.WriteAllText(fileName, this.textBoxAgenda.Text, Encoding.Default);
+				this.oldAgenda = this.textBoxAgenda.Text;
 				this.agendaFileName = fileName;
 				this.textBoxAgendaFile.Text = fileName;
 				this.agendaDirty = false;
@@ -592,7 +593,8 @@ namespace PrileTix
 		/// <summary>
 		/// The save prompts run only when the owner form is closing. The order is: confirm exit
 		/// during polling, then agenda, then delegates. Any cancel keeps the application open, and
-		/// settings are saved only after all three succeed.
+		/// settings are saved only after all three succeed. Closing the dialog other than with OK,
+		/// as with its close box, puts the agenda text back as Cancel does.
 		/// </summary>
 		private void Form_Closing(object sender, FormClosingEventArgs e)
 		{
@@ -625,6 +627,8 @@ namespace PrileTix
 
 				this.SaveSettings();
 			}
+			else if (this.DialogResult != DialogResult.OK)
+				this.textBoxAgenda.Text = this.oldAgenda;
 		}
 
 		private void buttonRegister_Click(object sender, EventArgs e)

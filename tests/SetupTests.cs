@@ -32,6 +32,13 @@ namespace PrileTix.Tests
 					App.Get<Button>(form, "buttonCancel").PerformClick();
 				});
 				Assert.Equal("Budget", setup.GetTopic(0));
+
+				App.OpenSetup(main, delegate(Form form)
+				{
+					App.Get<TextBox>(form, "textBoxAgenda").Text = "Other";
+					form.Close();
+				});
+				Assert.Equal("Budget", setup.GetTopic(0));
 			}
 		}
 
@@ -53,6 +60,10 @@ namespace PrileTix.Tests
 				string copy = Path.Combine(folder, "copy.txt");
 				Assert.True((bool)App.Call(setup, "SaveAgenda", copy));
 				Assert.Equal(new[] { "Budget", "Elections\\nof the board" }, File.ReadAllLines(copy));
+				App.Get<TextBox>(setup, "textBoxAgenda").Text = "Other";
+				Assert.StartsWith(Resources.SaveAgendaError + "\n", App.Messages(DialogResult.OK, () => Assert.False((bool)App.Call(setup, "SaveAgenda", Path.Combine(copy, "agenda.txt")))).Single());
+				App.Click(setup, "buttonCancel_Click");
+				Assert.Equal("Budget", setup.GetTopic(0));
 
 				App.Click(setup, "buttonAgendaNew_Click");
 				Assert.Equal(0, setup.TopicCount);
