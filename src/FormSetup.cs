@@ -482,8 +482,7 @@ namespace PrileTix
 			if (high > 250)
 			{
 				this.textBoxKeypadHigh.Focus();
-				string msg3 = Resources.InvalidKeypadMax;
-				MessageBox.Show(msg1 + msg3, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				MessageBox.Show(msg1 + Resources.InvalidKeypadMax, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return false;
 			}
 
@@ -815,7 +814,7 @@ namespace PrileTix
 				this.Anonymous = false;
 		}
 
-		private void textBoxLicenseCode_TextChanged(object sender, EventArgs e)
+		private void textBoxLicenseKey_TextChanged(object sender, EventArgs e)
 		{
 			this.buttonLicense.Enabled = this.textBoxLicenseKey.Text.Length > 0;
 		}
@@ -1481,7 +1480,7 @@ namespace PrileTix
 			// 
 			resources.ApplyResources(this.textBoxLicenseKey, "textBoxLicenseKey");
 			this.textBoxLicenseKey.Name = "textBoxLicenseKey";
-			this.textBoxLicenseKey.TextChanged += new EventHandler(this.textBoxLicenseCode_TextChanged);
+			this.textBoxLicenseKey.TextChanged += new EventHandler(this.textBoxLicenseKey_TextChanged);
 			// 
 			// label9
 			// 
